@@ -342,6 +342,11 @@ public class CameraControl : MonoBehaviour
 			{
 				theButton.RegisterCallback<ClickEvent>(OnUICrestClicked);
 			}
+			theButton = root.Q("ButtonArty") as Button;
+			if (theButton != null)
+			{
+				theButton.RegisterCallback<ClickEvent>(OnUIArtyClicked);
+			}
 			theButton = root.Q("ButtonMove") as Button;
 			if (theButton != null)
 			{
@@ -376,6 +381,11 @@ public class CameraControl : MonoBehaviour
 			if (theButton != null)
 			{
 				theButton.RegisterCallback<ClickEvent>(OnUIStrafeClicked);
+			}
+			theButton = root.Q("ButtonTilt") as Button;
+			if (theButton != null)
+			{
+				theButton.RegisterCallback<ClickEvent>(OnUITiltClicked);
 			}
 			// Highlight Move so the button state matches the flyMode set above.
 			SetModeButton("ButtonMove");
@@ -3255,9 +3265,9 @@ public class CameraControl : MonoBehaviour
 										// The crest depth is found only for clear, sloped LOS with
 										// crest checks on. A blocking crest rejects this segment
 										// pair and tries the next.
-										if ((checkCrest == true) && (LOSHitInfo.IsSlopedLOS(losHexLocChainList, srHeightChange, tsHeightChange, cRRLOSSegment, cTownStreetLOSSegment, out sloped)))
+										if ((checkCrest == true) && (LOSHitInfo.IsSlopedLOS(losHexLocChainList, srHeightChange, tsHeightChange, cRRLOSSegment, cTownStreetLOSSegment, ref sloped)))
 										{
-											result = LOSHitInfo.CalcCrestDepth(losHexLocChainList, sloped, losHitInfoList, srHeightChange, tsHeightChange, cRRLOSSegment, cTownStreetLOSSegment, out crestDepth);
+											result = LOSHitInfo.CalcCrestDepth(losHexLocChainList, sloped, losHitInfoList, srHeightChange, tsHeightChange, cRRLOSSegment, cTownStreetLOSSegment, ref crestDepth);
 											if (crestDepth > 0)
 											{
 												LineSegment losLineSegment = null;
@@ -3270,7 +3280,7 @@ public class CameraControl : MonoBehaviour
 													losLineSegment = cTownStreetLOSSegment.losLineSegment;
 												}
 
-												result = LOSHitInfo.CalcLineSegmentReverseCrestDepth(losHexLocChainList, sloped, crestDepth, losLineSegment, srHeightChange, tsHeightChange, cRRLOSSegment, cTownStreetLOSSegment, out crestBlocksLOS);
+												result = LOSHitInfo.CalcLineSegmentReverseCrestDepth(losHexLocChainList, sloped, crestDepth, losLineSegment, srHeightChange, tsHeightChange, cRRLOSSegment, cTownStreetLOSSegment, ref crestBlocksLOS);
 
 												if (result == false)
 												{
@@ -3389,7 +3399,7 @@ public class CameraControl : MonoBehaviour
 				losHexLocChainList = new ArrayList();
 				bool foundExport = false;
 				int nHexes = 0;
-				nHexes = LOSHitInfo.CalcFaceTotal(losHitInfoList, srcHexLoc, tgtHexLoc, null, losHexLocChainList, out foundExport);
+				nHexes = LOSHitInfo.CalcFaceTotal(losHitInfoList, srcHexLoc, tgtHexLoc, null, losHexLocChainList, ref foundExport);
 				// When the face count finds no exit from the chain, LOS is blocked at the last hex
 				// reached, with status 1.
 				if ((foundExport == false) && (losHexLocChainList != null) && (losHexLocChainList.Count > 0))
@@ -3423,22 +3433,22 @@ public class CameraControl : MonoBehaviour
 							if (theLOSResult.losStatus == 0)
 							{
 								bool sloped = false;
-								if ((checkCrest == true) && (LOSHitInfo.IsSlopedLOS(losHexLocChainList, false, false, null, null, out sloped)))
+								if ((checkCrest == true) && (LOSHitInfo.IsSlopedLOS(losHexLocChainList, false, false, null, null, ref sloped)))
 								{
-									result = LOSHitInfo.CalcCrestDepth(losHexLocChainList, sloped, losHitInfoList, false, false, null, null, out crestDepth);
+									result = LOSHitInfo.CalcCrestDepth(losHexLocChainList, sloped, losHitInfoList, false, false, null, null, ref crestDepth);
 									if (crestDepth > 0)
 									{
 										if (method == losType_grain)
 										{
-											result = LOSHitInfo.CalcHexGrainReverseCrestDepth(losHexLocChainList, sloped, crestDepth, out crestBlocksLOS);
+											result = LOSHitInfo.CalcHexGrainReverseCrestDepth(losHexLocChainList, sloped, crestDepth, ref crestBlocksLOS);
 										}
 										else if (method == losType_altGrain)
 										{
-											result = LOSHitInfo.CalcAlternateHexGrainReverseCrestDepth(losHexLocChainList, sloped, crestDepth, losHitInfoList, out crestBlocksLOS);
+											result = LOSHitInfo.CalcAlternateHexGrainReverseCrestDepth(losHexLocChainList, sloped, crestDepth, losHitInfoList, ref crestBlocksLOS);
 										}
 										else if (method == losType_general)
 										{
-											result = LOSHitInfo.CalcLineSegmentReverseCrestDepth(losHexLocChainList, sloped, crestDepth, trueLOSLineSegment, false, false, null, null, out crestBlocksLOS);
+											result = LOSHitInfo.CalcLineSegmentReverseCrestDepth(losHexLocChainList, sloped, crestDepth, trueLOSLineSegment, false, false, null, null, ref crestBlocksLOS);
 										}
 										else
 										{

@@ -18,6 +18,10 @@ public class HexLocation
     public bool[] steepFaces = new bool[6];
     public int[] ridgeLevels = new int[6];
 
+    // corners of a hex from its centre, in LOS coordinates; face f runs from corner f - 1 to corner f
+    static private readonly float[] cornerX = { -2.0f, 2.0f, 4.0f, 2.0f, -2.0f, -4.0f };
+    static private readonly float[] cornerY = { -3.465f, -3.465f, 0.0f, 3.465f, 3.465f, 0.0f };
+
     public int GetLevel()
     {
         return level;
@@ -56,6 +60,60 @@ public class HexLocation
         {
             theList.RemoveAt(index);
             result = false;
+        }
+        return result;
+    }
+
+    // one of the six faces as a LineSegment in LOS coordinates (world z, world x), from its coordA, the
+    // corner it shares with the face before, to its coordB, the corner it shares with the face after
+    public LineSegment GetFaceLineSegment(int theHexFace)
+    {
+        Vector3 centrePos = hexIntf.HexCentrePos();
+        int cornerA = theHexFace - 1;
+        int cornerB = theHexFace % 6;
+        LineSegment result = LineSegment.MakeLineSegment(centrePos.z + cornerX[cornerA], centrePos.x + cornerY[cornerA], centrePos.z + cornerX[cornerB], centrePos.x + cornerY[cornerB]);
+
+        result.CalcLineEquation();
+        return result;
+    }
+
+    // A LOSHitInfo for each face of each hex that the line meets. The trace starts at this hex and
+    // goes on into the hex across every face met (at a corner, into both hexes that share it). It
+    // never enters a hex of theDoneHexLocList, nor theStartHexLoc again, and adds each hex it enters
+    // to the list; it goes no further than theEndHexLoc when one is given.
+    public ArrayList TraceLineSegment(LineSegment theLineSegment, ArrayList theDoneHexLocList, HexLocation theStartHexLoc, HexLocation theEndHexLoc)
+    {
+        ArrayList result = new ArrayList();
+        ArrayList enteredHexLocList = new ArrayList();
+
+        enteredHexLocList.Add(this);
+        theDoneHexLocList.Add(this);
+        if ((theStartHexLoc != null) && (FindHexLocInList(theStartHexLoc, theDoneHexLocList) == -1))
+        {
+            theDoneHexLocList.Add(theStartHexLoc);
+        }
+
+        for (int i = 0; i < enteredHexLocList.Count; i++)
+        {
+            HexLocation currHexLoc = (HexLocation)enteredHexLocList[i];
+
+            for (int hexFace = 1; hexFace <= 6; hexFace++)
+            {
+                LineSegmentIntersectResult intersectResult = theLineSegment.IntersectLineSegment(currHexLoc.GetFaceLineSegment(hexFace));
+
+                if (intersectResult.intersectType != LineSegmentIntersectResult.intersectType_None)
+                {
+                    result.Add(LOSHitInfo.MakeLOSHitInfo(currHexLoc, hexFace, intersectResult));
+
+                    HexLocation adjHexLoc = (HexLocation)currHexLoc.adjHexLocList[hexFace - 1];
+
+                    if ((currHexLoc != theEndHexLoc) && (adjHexLoc != null) && (FindHexLocInList(adjHexLoc, theDoneHexLocList) == -1))
+                    {
+                        enteredHexLocList.Add(adjHexLoc);
+                        theDoneHexLocList.Add(adjHexLoc);
+                    }
+                }
+            }
         }
         return result;
     }

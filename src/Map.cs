@@ -68,6 +68,10 @@ public class Map : MonoBehaviour
 		{
 			result = loadedHexMap.GenerateSteepFaces(theMultiSheetHexMap);
 		}
+		if (result == false)
+		{
+			result = theMultiSheetHexMap.GenerateLOSSegments();
+		}
 		if (result == true)
 		{
 			Debug.Log("Failed to build map sheet " + mapSheetName);

@@ -9,6 +9,10 @@ public class MultiSheetHexMap {
 
 	// The loaded HexMaps, in the order they were added.
 	public ArrayList hexMapList = new ArrayList();
+	// Railroad and town-street LOS lines, made from the terrain once the sheets are built; null when
+	// there are none.
+	public RRLOSSegmentList RRLOSSegments;
+	public RRLOSSegmentList TownStreetLOSSegments;
 
 	/// <summary>
 	/// This adds a sheet. It returns true when the sheet is missing or its id is already taken.
@@ -55,6 +59,46 @@ public class MultiSheetHexMap {
 			}
 		}
 		return hadError;
+	}
+
+	/// <summary>
+	/// This makes the railroad lines (terrain holding "Railroad") and the town streets ("Town" with
+	/// "Road" or "Pike") from the built sheets. It always returns false.
+	/// </summary>
+	public bool GenerateLOSSegments() {
+		bool hadError = false;
+		RRLOSSegments = MakeLOSSegmentList(theHexLoc => theHexLoc.description.Contains("Railroad"));
+		TownStreetLOSSegments = MakeLOSSegmentList(theHexLoc => theHexLoc.description.Contains("Town") && (theHexLoc.description.Contains("Road") || theHexLoc.description.Contains("Pike")));
+		return hadError;
+	}
+
+	/// <summary>
+	/// Each longest straight run of two or more adjacent hexes that pass the test, along each of
+	/// the three hex grains, becomes a segment. The list is null when there is no such run.
+	/// </summary>
+	private RRLOSSegmentList MakeLOSSegmentList(Predicate<HexLocation> theTerrainTest) {
+		RRLOSSegmentList theSegmentList = null;
+		foreach(HexMap theHexMap in hexMapList) {
+			foreach(HexLocation theHexLoc in theHexMap.hexLocList) {
+				for(int face = 1; (face <= 3) && theTerrainTest(theHexLoc); face++) {
+					// A run starts where the hex behind, across the opposite face, does not pass.
+					HexLocation theBehindHexLoc = (HexLocation)theHexLoc.adjHexLocList[face + 2];
+					ArrayList runHexLocList = new ArrayList();
+					HexLocation theRunHexLoc = theHexLoc;
+					while((theRunHexLoc != null) && theTerrainTest(theRunHexLoc)) {
+						runHexLocList.Add(theRunHexLoc);
+						theRunHexLoc = (HexLocation)theRunHexLoc.adjHexLocList[face - 1];
+					}
+					if((runHexLocList.Count >= 2) && ((theBehindHexLoc == null) || !theTerrainTest(theBehindHexLoc))) {
+						if(theSegmentList == null) {
+							theSegmentList = new RRLOSSegmentList();
+						}
+						theSegmentList.Add(RRLOSSegment.MakeRRLOSSegment(runHexLocList));
+					}
+				}
+			}
+		}
+		return theSegmentList;
 	}
 
 	/// <summary>

@@ -59,6 +59,23 @@ namespace UnityEngine
             return (originalComponent != null) ? (Object)result : clone;
         }
 
+        // the components of that type on the scene's active objects
+        public static T[] FindObjectsOfType<T>() where T : Component
+        {
+            List<T> result = new List<T>();
+            foreach (GameObject theObject in Engine.ActiveObjects())
+            {
+                foreach (Component component in theObject.components)
+                {
+                    if (component is T)
+                    {
+                        result.Add((T)component);
+                    }
+                }
+            }
+            return result.ToArray();
+        }
+
         public static void Destroy(Object obj)
         {
             GameObject theObject = obj as GameObject;
@@ -97,6 +114,12 @@ namespace UnityEngine
         }
 
         public Transform transform { get; private set; }
+
+        // the active object of that name in the scene, or null
+        public static GameObject Find(string theName)
+        {
+            return Engine.ActiveObjects().Find(theObject => theObject.name == theName);
+        }
 
         public bool activeSelf { get { return active; } }
 

@@ -94,6 +94,11 @@ namespace UnityEngine.UIElements
             myChildren.Add(child);
         }
 
+        public IEnumerable<VisualElement> Children()
+        {
+            return myChildren;
+        }
+
         // the first element of that name, this one or below it
         public VisualElement Q(string theName)
         {
