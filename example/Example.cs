@@ -221,7 +221,7 @@ public static class Example
 			result = pos.ToString();
 			foreach (HexFaceInterface face in UnityEngine.Object.FindObjectsOfType<HexFaceInterface>())
 			{
-				if ((face.gameObject.name == "Hexagon(Clone)") && (face.transform.position == pos))
+				if ((face.gameObject.name == "Hexagon(Clone)") && (face.transform.position.x == pos.x) && (face.transform.position.z == pos.z))
 				{
 					result = face.hexLoc.GetHexID() + " at " + pos;
 				}

@@ -58,6 +58,8 @@ public class ExampleScene
 		GameObject cameraObject = new GameObject("Camera");
 		cameraObject.transform.parent = result.camBase.transform;
 		result.camera = cameraObject.AddComponent<Camera>();
+		result.camera.pixelWidth = 1920;
+		result.camera.pixelHeight = 1080;
 		result.cameraControl = cameraObject.AddComponent<CameraControl>();
 		Mesh markerMesh = MakeMarkerMesh();
 		result.cameraControl.selectionAMarkerPrefab = MakePrefab("SourceMarker", markerMesh, Vector3.one);

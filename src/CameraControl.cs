@@ -966,7 +966,7 @@ public class CameraControl : MonoBehaviour
 										oldLocationHexFaceInterface = selectionHexFaceIntf;
 									}
 									// if we clicked on something different to the previous location, move to it and describe it
-									if (hexFaceIntf != oldLocationHexFaceInterface)
+									if (hexFaceIntf.hexLoc.hexIntf != oldLocationHexFaceInterface)
 									{
 										Vector3 markerPos = hexFaceIntf.HexCentrePos();
 										if (possibleChangeObject == selectionObj)
@@ -1285,7 +1285,7 @@ public class CameraControl : MonoBehaviour
 		{
 			Vector3 selectionPos = selectionObj.transform.position;
 			// camera directly above pointer
-			camBase.transform.position = new Vector3(selectionPos.x, 80, selectionPos.z);
+			camBase.transform.position = new Vector3(selectionPos.x, (selectionPos.y + 80), selectionPos.z);
 			// straight along z axis
 			camBase.transform.eulerAngles = new Vector3(0f, 0f, 0f);
 			// camera pointing straight along z axis parallel with forward direction

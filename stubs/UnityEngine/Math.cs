@@ -183,17 +183,20 @@ namespace UnityEngine
             {
                 Quaternion q = Normalise(this);
                 double m12 = 2.0 * (q.y * q.z - q.w * q.x);
-                double angleX = Math.Asin(Math.Clamp(-m12, -1.0, 1.0));
+                double m02 = 2.0 * (q.x * q.z + q.w * q.y);
+                double m22 = 1.0 - 2.0 * (q.x * q.x + q.y * q.y);
+                double angleX = Math.Atan2(-m12, Math.Sqrt(m02 * m02 + m22 * m22));
                 double angleY;
                 double angleZ;
                 if (Math.Abs(m12) < 0.999999)
                 {
-                    angleY = Math.Atan2(2.0 * (q.x * q.z + q.w * q.y), 1.0 - 2.0 * (q.x * q.x + q.y * q.y));
+                    angleY = Math.Atan2(m02, m22);
                     angleZ = Math.Atan2(2.0 * (q.x * q.y + q.w * q.z), 1.0 - 2.0 * (q.x * q.x + q.z * q.z));
                 }
                 else
                 {
                     // looking straight up or down: the roll is folded into the heading
+                    angleX = (m12 < 0.0) ? Math.PI / 2.0 : -Math.PI / 2.0;
                     angleY = Math.Atan2(-2.0 * (q.x * q.z - q.w * q.y), 1.0 - 2.0 * (q.y * q.y + q.z * q.z));
                     angleZ = 0.0;
                 }

@@ -299,8 +299,8 @@ namespace UnityEngine
         public float fieldOfView = 60f;
         public float nearClipPlane = 0.3f;
         // Stand-in: the screen's size in pixels, which the host sets.
-        public int pixelWidth = 1920;
-        public int pixelHeight = 1080;
+        public int pixelWidth;
+        public int pixelHeight;
 
         // screen point in pixels, from the bottom left corner, to a ray from the near plane
         public Ray ScreenPointToRay(Vector3 pos)
