@@ -1,33 +1,12 @@
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.UIElements;
 using Xunit;
 
 // The user's jobs, typed as the example's actions into the scene of sheet GB and seen as the
 // example shows them.
-public class CameraControlTests
+public class CameraControlTests : SceneTest
 {
-	private ExampleScene scene = ExampleScene.Build("GB");
-
-	public CameraControlTests()
-	{
-		Engine.RunFrame(Example.frameTime);
-	}
-
-	private void Act(params string[] theLines)
-	{
-		foreach (string line in theLines)
-		{
-			Example.Act(scene, line);
-		}
-	}
-
-	private string Text(string theLabelName)
-	{
-		return ((Label)scene.docs["main"].rootVisualElement.Q(theLabelName)).text;
-	}
-
 	private bool IsShown(string theDocName, string theElementName)
 	{
 		return scene.docs[theDocName].rootVisualElement.Q(theElementName).visible;

@@ -1,36 +1,15 @@
 using UnityEngine;
-using UnityEngine.UIElements;
 using Xunit;
 
 // The camera and mouse jobs on sheet GB, typed as the example's actions. The start view looks
 // straight down from 80 above the centre hex 4017 (114.35, 4.01, 236), heading along -x, so the
 // screen's right is +z (higher columns) and its top is -x (lower rows); at that height one
 // pixel is about 0.085 units on the ground.
-public class CameraMouseTests
+public class CameraMouseTests : SceneTest
 {
-	private ExampleScene scene = ExampleScene.Build("GB");
-
-	public CameraMouseTests()
-	{
-		Engine.RunFrame(Example.frameTime);
-	}
-
-	private void Act(params string[] theLines)
-	{
-		foreach (string line in theLines)
-		{
-			Example.Act(scene, line);
-		}
-	}
-
-	private string Text(string theLabelName)
-	{
-		return ((Label)scene.docs["main"].rootVisualElement.Q(theLabelName)).text;
-	}
-
 	private Vector3 HexPos(int theHexNumber)
 	{
-		return scene.map.GetHexFaceInterface("", theHexNumber / 100, theHexNumber % 100).HexCentrePos();
+		return Hex(theHexNumber).hexIntf.HexCentrePos();
 	}
 
 	private static void AssertNear(Vector3 theExpected, Vector3 theActual)

@@ -5,15 +5,8 @@ using Xunit;
 // Lines of sight on sheet GB, as CameraControl works them out. Levels and terrain from the table:
 // 4005 5 Clear, 4006 5, 4007 5 Road, 4008 6, 4009 5; 4105 5, 4106 4, 4205 4, 4207 5, 4208 6,
 // 4305 3, 4308 6, 4405 3; 1214 3 Clear, 1215 3 Woods, 1216 3; 3716 to 3724 all 4 Town street.
-public class LosTests
+public class LosTests : SceneTest
 {
-	private ExampleScene scene = ExampleScene.Build("GB");
-
-	private HexLocation Hex(int theHexNumber)
-	{
-		return scene.map.GetHexFaceInterface("", theHexNumber / 100, theHexNumber % 100).hexLoc;
-	}
-
 	private LOSAnalysisResult Los(int theSrc, int theTgt, out ArrayList theChain, out ArrayList theHits)
 	{
 		theChain = null;
