@@ -45,14 +45,11 @@ public class MultiSheetHexMap {
 	public bool MakeHexFaceSteep(string theId, int theColumn, int theRow, int theFace) {
 		bool hadError = false;
 		HexLocation theHexLoc = FindHexLocation(theId, theColumn, theRow);
-		if((theHexLoc == null) || (theFace < 1) || (theFace > 6)) {
+		if(theHexLoc == null) {
 			hadError = true;
 		} else {
 			theHexLoc.steepFaces[theFace - 1] = true;
-			HexLocation theAdjHexLoc = null;
-			if(theHexLoc.adjHexLocList != null) {
-				theAdjHexLoc = (HexLocation)theHexLoc.adjHexLocList[theFace - 1];
-			}
+			HexLocation theAdjHexLoc = (HexLocation)theHexLoc.adjHexLocList[theFace - 1];
 			if(theAdjHexLoc != null) {
 				// Face f faces face f + 3 of the hex across it.
 				theAdjHexLoc.steepFaces[(theFace + 2) % 6] = true;
@@ -83,17 +80,19 @@ public class MultiSheetHexMap {
 				for(int face = 1; (face <= 3) && theTerrainTest(theHexLoc); face++) {
 					// A run starts where the hex behind, across the opposite face, does not pass.
 					HexLocation theBehindHexLoc = (HexLocation)theHexLoc.adjHexLocList[face + 2];
-					ArrayList runHexLocList = new ArrayList();
-					HexLocation theRunHexLoc = theHexLoc;
-					while((theRunHexLoc != null) && theTerrainTest(theRunHexLoc)) {
-						runHexLocList.Add(theRunHexLoc);
-						theRunHexLoc = (HexLocation)theRunHexLoc.adjHexLocList[face - 1];
-					}
-					if((runHexLocList.Count >= 2) && ((theBehindHexLoc == null) || !theTerrainTest(theBehindHexLoc))) {
-						if(theSegmentList == null) {
-							theSegmentList = new RRLOSSegmentList();
+					if((theBehindHexLoc == null) || !theTerrainTest(theBehindHexLoc)) {
+						ArrayList runHexLocList = new ArrayList();
+						HexLocation theRunHexLoc = theHexLoc;
+						while((theRunHexLoc != null) && theTerrainTest(theRunHexLoc)) {
+							runHexLocList.Add(theRunHexLoc);
+							theRunHexLoc = (HexLocation)theRunHexLoc.adjHexLocList[face - 1];
 						}
-						theSegmentList.Add(RRLOSSegment.MakeRRLOSSegment(runHexLocList));
+						if(runHexLocList.Count >= 2) {
+							if(theSegmentList == null) {
+								theSegmentList = new RRLOSSegmentList();
+							}
+							theSegmentList.Add(RRLOSSegment.MakeRRLOSSegment(runHexLocList));
+						}
 					}
 				}
 			}

@@ -28,35 +28,28 @@ namespace UnityEngine
             return (T)Instantiate((Object)original);
         }
 
-        // a clone of the object, in the scene, with its own copy of each component
+        // a clone of the game object, in the scene, with its own copy of each component
         public static Object Instantiate(Object original)
         {
-            if (original == null)
+            GameObject originalObject = original as GameObject;
+            if (originalObject == null)
             {
                 throw new ArgumentException("The Object you want to instantiate is null.");
             }
-            Component originalComponent = original as Component;
-            GameObject originalObject = (originalComponent != null) ? originalComponent.gameObject : (GameObject)original;
             GameObject clone = new GameObject(originalObject.name + "(Clone)");
             clone.active = originalObject.active;
             clone.transform.localPosition = originalObject.transform.localPosition;
             clone.transform.localRotation = originalObject.transform.localRotation;
             clone.transform.localScale = originalObject.transform.localScale;
-            Component result = clone.transform;
             foreach (Component component in originalObject.components)
             {
                 if (component != originalObject.transform)
                 {
-                    Component copy = component.CloneFor(clone);
-                    clone.components.Add(copy);
-                    if (component == originalComponent)
-                    {
-                        result = copy;
-                    }
+                    clone.components.Add(component.CloneFor(clone));
                 }
             }
             clone.AwakeAll();
-            return (originalComponent != null) ? (Object)result : clone;
+            return clone;
         }
 
         // the components of that type on the scene's active objects
@@ -76,22 +69,16 @@ namespace UnityEngine
             return result.ToArray();
         }
 
+        // the game object and its children leave the scene
         public static void Destroy(Object obj)
         {
-            GameObject theObject = obj as GameObject;
-            if (theObject != null)
+            GameObject theObject = (GameObject)obj;
+            foreach (Transform child in theObject.transform.children.ToArray())
             {
-                foreach (Transform child in theObject.transform.children.ToArray())
-                {
-                    Destroy(child.gameObject);
-                }
-                theObject.transform.parent = null;
-                Engine.sceneObjects.Remove(theObject);
+                Destroy(child.gameObject);
             }
-            else if ((obj is Component) && !(obj is Transform))
-            {
-                ((Component)obj).gameObject.components.Remove((Component)obj);
-            }
+            theObject.transform.parent = null;
+            Engine.sceneObjects.Remove(theObject);
         }
     }
 

@@ -19,7 +19,6 @@ namespace UnityEngine.UIElements
     public class EventBase
     {
         public PropagationPhase propagationPhase { get; internal set; }
-        public VisualElement target { get; internal set; }
         public VisualElement currentTarget { get; internal set; }
     }
 
@@ -130,7 +129,6 @@ namespace UnityEngine.UIElements
         // the event reaches this element at its target, as a click on it does
         public void SendEvent(EventBase e)
         {
-            e.target = this;
             e.currentTarget = this;
             e.propagationPhase = PropagationPhase.AtTarget;
             foreach (Delegate callback in myCallbacks.ToArray())
@@ -163,13 +161,10 @@ namespace UnityEngine.UIElements
 
     public class DropdownField : VisualElement
     {
-        private int myIndex = -1;
-
         public List<string> choices = new List<string>();
+        public int index = -1;
 
-        public int index { get { return myIndex; } set { myIndex = value; } }
-
-        public string value { get { return ((myIndex >= 0) && (myIndex < choices.Count)) ? choices[myIndex] : null; } }
+        public string value { get { return ((index >= 0) && (index < choices.Count)) ? choices[index] : null; } }
     }
 
     // a view's element tree, read from UXML text
@@ -199,15 +194,12 @@ namespace UnityEngine.UIElements
             {
                 case "Button":
                     result = new Button();
-                    ((Button)result).text = (string)theXml.Attribute("text") ?? "";
                     break;
                 case "Label":
                     result = new Label();
-                    ((Label)result).text = (string)theXml.Attribute("text") ?? "";
                     break;
                 case "TextField":
                     result = new TextField();
-                    ((TextField)result).text = (string)theXml.Attribute("value") ?? "";
                     break;
                 case "DropdownField":
                     result = new DropdownField();
@@ -215,6 +207,10 @@ namespace UnityEngine.UIElements
                 default:
                     result = new VisualElement();
                     break;
+            }
+            if (result is TextElement)
+            {
+                ((TextElement)result).text = (string)theXml.Attribute("text") ?? "";
             }
             result.name = (string)theXml.Attribute("name");
             foreach (XElement child in theXml.Elements())
