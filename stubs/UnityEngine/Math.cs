@@ -14,11 +14,6 @@ namespace UnityEngine
             x = theX;
             y = theY;
         }
-
-        public override string ToString()
-        {
-            return "(" + x.ToString("0.00") + ", " + y.ToString("0.00") + ")";
-        }
     }
 
     public struct Vector3

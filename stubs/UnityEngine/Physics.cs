@@ -313,15 +313,11 @@ namespace UnityEngine
         }
     }
 
+    // blank: nothing is drawn
     public class Texture2D : Object
     {
-        public int width;
-        public int height;
-
         public Texture2D(int theWidth, int theHeight)
         {
-            width = theWidth;
-            height = theHeight;
         }
     }
 }
