@@ -387,6 +387,11 @@ public class CameraControl : MonoBehaviour
 			{
 				theButton.RegisterCallback<ClickEvent>(OnUITiltClicked);
 			}
+			theButton = root.Q("ButtonLevelOff") as Button;
+			if (theButton != null)
+			{
+				theButton.RegisterCallback<ClickEvent>(OnUILevelOffClicked);
+			}
 			// Highlight Move so the button state matches the flyMode set above.
 			SetModeButton("ButtonMove");
 

@@ -98,7 +98,7 @@ public class CameraMouseTests : SceneTest
 
 		Act("click main ButtonTilt", "drag 960 540 980 540");
 		Assert.Equal(20f, scene.camera.transform.eulerAngles.z, 0.01f);
-		scene.cameraControl.OnLevel();
+		Act("click main ButtonLevelOff");
 		Assert.Equal(0f, scene.camera.transform.eulerAngles.z, 0.01f);
 		Assert.Equal(80f, scene.camera.transform.eulerAngles.x, 0.01f);
 
