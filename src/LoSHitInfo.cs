@@ -381,8 +381,8 @@ static public int FindFaceInLOSHitInfoList(int theFace, ArrayList theList)
                 // between them. For example, (0,0) to (3,4) gives 5.
                 if (allHexInfo2.Count == 2)
                 {
-                    LOSHitInfo tempLOSHitInfo = (LOSHitInfo)allHexInfo[0];
-                    LOSHitInfo tempLOSHitInfo2 = (LOSHitInfo)allHexInfo[1];
+                    LOSHitInfo tempLOSHitInfo = (LOSHitInfo)allHexInfo2[0];
+                    LOSHitInfo tempLOSHitInfo2 = (LOSHitInfo)allHexInfo2[1];
                     float xDelta = tempLOSHitInfo2.intersectResult.intersectCoord.x - tempLOSHitInfo.intersectResult.intersectCoord.x;
                     float yDelta = tempLOSHitInfo2.intersectResult.intersectCoord.y - tempLOSHitInfo.intersectResult.intersectCoord.y;
 
@@ -390,13 +390,13 @@ static public int FindFaceInLOSHitInfoList(int theFace, ArrayList theList)
                 }
                 else if (allHexInfo2.Count == 1)
                 {
-                    LOSHitInfo tempLOSHitInfo = (LOSHitInfo)allHexInfo[0];
+                    LOSHitInfo tempLOSHitInfo = (LOSHitInfo)allHexInfo2[0];
 
                     ArrayList allHexInfo3 = FindAllIntersectResultTypeInLOSHitInfoList(LineSegmentIntersectResult.intersectType_CoordA, allHexInfo);
 
                     if ((allHexInfo3 != null) && (allHexInfo3.Count == 1))
                     {
-                        LOSHitInfo tempLOSHitInfo2 = (LOSHitInfo)allHexInfo[0];
+                        LOSHitInfo tempLOSHitInfo2 = (LOSHitInfo)allHexInfo3[0];
                         float xDelta = tempLOSHitInfo2.intersectResult.intersectedLineSegment.coordA.x - tempLOSHitInfo.intersectResult.intersectCoord.x;
                         float yDelta = tempLOSHitInfo2.intersectResult.intersectedLineSegment.coordA.y - tempLOSHitInfo.intersectResult.intersectCoord.y;
 
@@ -407,8 +407,8 @@ static public int FindFaceInLOSHitInfoList(int theFace, ArrayList theList)
                         // With one point hit and no usable corner, the line is taken to end inside
                         // this hex. Distance is measured to the hex centre as an estimate.
                         Vector3 hexCentrePos = theTraversedHexLoc.hexIntf.HexCentrePos();
-                        float xDelta = hexCentrePos.x - tempLOSHitInfo.intersectResult.intersectCoord.x;
-                        float yDelta = hexCentrePos.y - tempLOSHitInfo.intersectResult.intersectCoord.y;
+                        float xDelta = hexCentrePos.z - tempLOSHitInfo.intersectResult.intersectCoord.x;
+                        float yDelta = hexCentrePos.x - tempLOSHitInfo.intersectResult.intersectCoord.y;
 
                         result = Mathf.Sqrt(xDelta * xDelta + yDelta * yDelta);
                     }
@@ -420,8 +420,8 @@ static public int FindFaceInLOSHitInfoList(int theFace, ArrayList theList)
 
                 if ((allHexInfo4 != null) && (allHexInfo4.Count == 2))
                 {
-                    LOSHitInfo tempLOSHitInfo = (LOSHitInfo)allHexInfo[0];
-                    LOSHitInfo tempLOSHitInfo2 = (LOSHitInfo)allHexInfo[1];
+                    LOSHitInfo tempLOSHitInfo = (LOSHitInfo)allHexInfo4[0];
+                    LOSHitInfo tempLOSHitInfo2 = (LOSHitInfo)allHexInfo4[1];
                     float xDelta = tempLOSHitInfo2.intersectResult.intersectedLineSegment.coordA.x - tempLOSHitInfo.intersectResult.intersectedLineSegment.coordA.x;
                     float yDelta = tempLOSHitInfo2.intersectResult.intersectedLineSegment.coordA.y - tempLOSHitInfo.intersectResult.intersectedLineSegment.coordA.y;
 
@@ -1900,9 +1900,9 @@ static public int FindFaceInLOSHitInfoList(int theFace, ArrayList theList)
                             if ((aDualInfo.baseLevel == maxLevel) || (aDualNextRidge == maxLevel) || (aOverlapRidge == maxLevel))
                             {
                                 lastReasonCode = 1;
-                                // Starts as null and stays null when only the overlap ridge
-                                // matched. GetHexID is then called on it.
-                                blockingHexLoc = null;
+                                // The overlap ridge lies along the dual hex, so that hex is
+                                // reported when only the ridge matched.
+                                blockingHexLoc = aDualHex;
 
                                 if (aDualInfo.baseLevel == maxLevel)
                                 {

@@ -84,6 +84,9 @@ public class LosTests : SceneTest
 		Assert.Equal(LineSegmentIntersectResult.intersectType_CoordA, faceA.intersectResult.intersectType);
 		Assert.Equal(244f, faceA.intersectResult.intersectCoord.x, 0.001f);
 		Assert.Equal(38.115f, faceA.intersectResult.intersectCoord.y, 0.001f);
+		// 4105 is crossed from its face 6 to the corner, and 4005 from its centre to its face 3
+		Assert.Equal(7.056f, LOSHitInfo.GetHexLocTraverseDistance(Hex(4105), hits), 0.001f);
+		Assert.Equal(3.528f, LOSHitInfo.GetHexLocTraverseDistance(Hex(4005), hits), 0.001f);
 		// 4106 is only touched at the corner
 		Assert.False(LOSHitInfo.IsHexLocTraversedByLOS(Hex(4106), hits));
 		Assert.True(LOSHitInfo.IsHexLocTraversedByLOS(Hex(4206), hits));
