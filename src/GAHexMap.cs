@@ -2213,7 +2213,7 @@ public class GAHexMap : HexMap
         // table must therefore be at least 1 and no more than the list's Count, or the ArrayList
         // indexer throws ArgumentOutOfRangeException. Initialise uses levels 2 to 8, so at least
         // eight prefabs are needed. Each entry must also be a GameObject, or the cast throws.
-        GameObject curStackObject = (GameObject)Object.Instantiate((GameObject)theStackPrefabList[curHexLoc.level - 1]);
+        GameObject curStackObject = Object.Instantiate((GameObject)theStackPrefabList[curHexLoc.level - 1]);
         if (curStackObject == null)
         {
           retVal = true;
@@ -2240,7 +2240,7 @@ public class GAHexMap : HexMap
         {
           // Instantiated once per hex. If this fails, the hex keeps its stack without a face and
           // the loop stops.
-          GameObject curHexObject = (GameObject)Object.Instantiate(theHexagonPrefab);
+          GameObject curHexObject = Object.Instantiate(theHexagonPrefab);
           if (curHexObject == null)
           {
             retVal = true;
@@ -2325,7 +2325,7 @@ public class GAHexMap : HexMap
 
               // For hex A this gives (1800, 1271), so uvCoords[3] ≈ (1800 / 4348, (2786 − 1271) /
               // 2786) ≈ (0.414, 0.544).
-              curPixelHexLocYCoord = (float)refHexAYPixelsOffsetOriginal +
+              curPixelHexLocYCoord = refHexAYPixelsOffsetOriginal +
                 (curRowOffset * refHexHeightPixelsOriginal) +
                 hexRowPixelOffsetAdjust;
 
@@ -2337,7 +2337,7 @@ public class GAHexMap : HexMap
 
               // Upper Right
               curPixelXCoord = curPixelHexLocXCoord +
-                (((float)refHexBXPixelsOffsetOriginal -
+                ((refHexBXPixelsOffsetOriginal -
                 refHexAXPixelsOffsetOriginal) * 2.0f / 3.0f);
               // The top edge spans two-thirds of the pitch, about 46.73 px, so the upper right
               // corner shares the top-left Y. For hex A it sits at (1846.73, 1271).
@@ -2353,7 +2353,7 @@ public class GAHexMap : HexMap
 
               // Right Side
               curPixelXCoord = curPixelHexLocXCoord +
-                (((float)refHexBXPixelsOffsetOriginal -
+                ((refHexBXPixelsOffsetOriginal -
                 refHexAXPixelsOffsetOriginal));
               // The right vertex is a full pitch (70.1 px) right of the top-left corner and
               // halfway down the hex (40.45 px). For hex A that is (1870.1, 1311.45).
@@ -2365,7 +2365,7 @@ public class GAHexMap : HexMap
 
               // Lower Right
               curPixelXCoord = curPixelHexLocXCoord +
-                (((float)refHexBXPixelsOffsetOriginal -
+                ((refHexBXPixelsOffsetOriginal -
                 refHexAXPixelsOffsetOriginal) * 2.0f / 3.0f);
               // The bottom edge mirrors the top edge one full hex height (80.9 px) lower.
               curPixelYCoord = curPixelHexLocYCoord + 
@@ -2385,7 +2385,7 @@ public class GAHexMap : HexMap
 
               // Left Side
               curPixelXCoord = curPixelHexLocXCoord - 
-                (((float)refHexBXPixelsOffsetOriginal -
+                ((refHexBXPixelsOffsetOriginal -
                 refHexAXPixelsOffsetOriginal) / 3.0f);
               // The left vertex is a third of the pitch, about 23.37 px, left of the top-left
               // corner. The hexagon thus spans 4/3 of the pitch, 93.47 px, across and 80.9 px
@@ -2456,15 +2456,15 @@ public class GAHexMap : HexMap
 
         // scaling factor 50.0f is based on how previous objecs are scaled
         // Z is a "pseudo" scale factor.
-        float xSuccoringFactor = baseTotalRowWidth + refHexHeight;
+        float xScalingFactor = baseTotalRowWidth + refHexHeight;
         // Margins added to the base: one hex height on the row axis, giving 246.015, and
         // two-thirds of the pitch plus 6 on the column axis, giving 378.
-        float zSuccoringFactor = baseTotalColumnWidth +
+        float zScalingFactor = baseTotalColumnWidth +
           (refHexBXOffset - refHexAXOffset) * 2.0f / 3.0f + 6.0f;
         // After the 50 multiplier the local scale is (12300.75, 18900, 50). The column-axis size
         // goes into the Y component.
         theBaseObject.transform.localScale = new Vector3(
-          (xSuccoringFactor * 50.0f), (zSuccoringFactor * 50.0f), 50.0f);
+          (xScalingFactor * 50.0f), (zScalingFactor * 50.0f), 50.0f);
       }
       
       //

@@ -2249,7 +2249,7 @@ public class GBHexMap : HexMap
 				// and theStackPrefabList.Count. Level 0, or a level above Count, makes the
 				// ArrayList indexer throw ArgumentOutOfRangeException. An entry that is not a
 				// GameObject makes the cast throw.
-				GameObject theStackObject = Object.Instantiate((GameObject)theStackPrefabList[theHexLoc.level - 1]) as GameObject;
+				GameObject theStackObject = Object.Instantiate((GameObject)theStackPrefabList[theHexLoc.level - 1]);
 				if	(theStackObject == null)
 					ret = true;
 
@@ -2268,7 +2268,7 @@ public class GBHexMap : HexMap
 				// Object.Instantiate throws ArgumentException when theHexagonPrefab is null, so
 				// this argument is required even though the guard above does not test it.
 				if (ret == false)
-					theHexagonObject = Object.Instantiate(theHexagonPrefab) as GameObject;
+					theHexagonObject = Object.Instantiate(theHexagonPrefab);
 				if (theHexagonObject == null)
 					ret = true;
 
@@ -2553,11 +2553,11 @@ public class GBHexMap : HexMap
 		float tempWorldCoordY = 0.0f;
 
 		// Calculate scale of units for GB map relative to FITS.
-		float worldxUnitsPerPixel = (refHexBXPixelsOffsetOriginal - refHexAXPixelsOffsetOriginal) / 6.0f;
+		float xPixelsPerWorldUnit = (refHexBXPixelsOffsetOriginal - refHexAXPixelsOffsetOriginal) / 6.0f;
 		// 70.2 / 6 = 11.7 and 80.3 / 6.93 ≈ 11.587 are image pixels per world unit. Dividing a
 		// pixel distance by them gives world units. The 6.0f on the line above repeats the world
 		// column step (refHexBXOffset - refHexAXOffset), so the two must change together.
-		float worldyUnitsPerPixel = refHexHeightPixelsOriginal / refHexHeight;
+		float yPixelsPerWorldUnit = refHexHeightPixelsOriginal / refHexHeight;
 
 		// Calculate offset for world coordinates
 		// from position of hex A and its hex row/column.
@@ -2571,8 +2571,8 @@ public class GBHexMap : HexMap
 		// 3.465 short of the centre CalcRelativeCoordForHex returns for that hex. X takes
 		// mapZOffset and Y takes mapXOffset, matching the axis crossing in Generate3DMap. Points
 		// outside the image are accepted and simply extrapolate.
-		tempWorldCoordX = refHexAXOffset + bitmapDistXFromHexA / worldxUnitsPerPixel + mapZOffset;
-		tempWorldCoordY = refHexAYOffset + bitmapDistYFromHexA / worldyUnitsPerPixel + mapXOffset;
+		tempWorldCoordX = refHexAXOffset + bitmapDistXFromHexA / xPixelsPerWorldUnit + mapZOffset;
+		tempWorldCoordY = refHexAYOffset + bitmapDistYFromHexA / yPixelsPerWorldUnit + mapXOffset;
 
 		worldCoordX = tempWorldCoordX;
 		worldCoordY = tempWorldCoordY;

@@ -2239,21 +2239,21 @@ public GCHexMap() {
 			if(!hadError && theBaseObject != null) {
 
 	            // Calc 3D object centre given that YZ plane runs left to right, XZ plane runs up and down
-	            float midXPos = ((maxRow - firstRow + 1) * refHexHeight + refHexHeight / 2);
+	            float mapXSize = ((maxRow - firstRow + 1) * refHexHeight + refHexHeight / 2);
 	            // These are map extents along world Z: 39 columns (11 to 49) of 6 units plus one
 	            // third of a step, giving 234 + 2 = 236.
-	            float midZPos = ((lastColumn - firstColumn + 1) * (refHexBXOffset - refHexAXOffset) + (refHexBXOffset - refHexAXOffset) / 3);
+	            float mapZSize = ((lastColumn - firstColumn + 1) * (refHexBXOffset - refHexAXOffset) + (refHexBXOffset - refHexAXOffset) / 3);
 	            // Translate is relative, in world space, so the base must start at the origin, and
 	            // calling this method twice moves it again. With the constants here the shift is X
 	            // 185.3775 (half of 370.755, with no row or map offset) and Z 118 - 2 + 60 = 176.
-	            theBaseObject.transform.Translate((midXPos / 2) + (firstRow - 1) * refHexHeight + mapXOffset,
+	            theBaseObject.transform.Translate((mapXSize / 2) + (firstRow - 1) * refHexHeight + mapXOffset,
 	                0f,
-	                (midZPos / 2) - (refHexBXOffset - refHexAXOffset) / 3 + (firstColumn - 1) * (refHexBXOffset - refHexAXOffset) + mapZOffset,
+	                (mapZSize / 2) - (refHexBXOffset - refHexAXOffset) / 3 + (firstColumn - 1) * (refHexBXOffset - refHexAXOffset) + mapZOffset,
 	                Space.World);
 
 	            // Scale x and z so that base may be used to cover whole map
-	            float baseHeight = midXPos + refHexHeight;
-	            float baseWidth = midZPos + ((refHexBXOffset - refHexAXOffset) * 2) / 3;
+	            float baseHeight = mapXSize + refHexHeight;
+	            float baseWidth = mapZSize + ((refHexBXOffset - refHexAXOffset) * 2) / 3;
 	            // The factor of 50 scales from the size worked out above to the base object's
 	            // local units. Here that gives 18884.25 by 12000, with 50 on the third axis. The
 	            // axes are in this order because of how the base mesh is oriented.
@@ -2324,10 +2324,10 @@ public GCHexMap() {
         bool hadError = false;
         // These values assume odd columns are aligned west of even numbered columns
         // i.e. odd column hexes touch at bottom right corners
-        int[] evenArray = { 0, 1, 1, 0, -1, -1 };
-        int[] colArray = { -1, -1, 0, 1, 0, -1 };
-        int[] oddArray = { 0, 1, 1, 0, -1, -1 };
-        int[] rowArray = { -1, 0, 1, 1, 1, 0 };
+        int[] evenColArray = { 0, 1, 1, 0, -1, -1 };
+        int[] evenRowArray = { -1, -1, 0, 1, 0, -1 };
+        int[] oddColArray = { 0, 1, 1, 0, -1, -1 };
+        int[] oddRowArray = { -1, 0, 1, 1, 1, 0 };
         
 
         if(hexLocList != null && hexLocList.Count > 0) {
@@ -2337,29 +2337,29 @@ public GCHexMap() {
                 HexLocation theHexLocation = (HexLocation)hexLocList[hexLocListCt];
                 // For even column 24, row 26, the six neighbours in slot order are (24,25),
                 // (25,25), (25,26), (24,27), (23,26), (23,25).
-                int[] theColArray = evenArray;
-                int[] theRowArray = colArray;
+                int[] theColArray = evenColArray;
+                int[] theRowArray = evenRowArray;
 
                 // For odd column 23, row 26, the neighbours are (23,25), (24,26), (24,27),
                 // (23,27), (22,27), (22,26). An odd column's side neighbours are one row further
                 // down than an even column's.
                 if(theHexLocation.column % 2 != 0) {
-                    theColArray = oddArray;
-                    theRowArray = rowArray;
+                    theColArray = oddColArray;
+                    theRowArray = oddRowArray;
                 }
                 // Set up adjacent hex list
                 ArrayList adjHexLocList = null;
 
                 for(int i = 0; i < 6; i++) {
 
-                    int colDiff = theHexLocation.column + theColArray[i];
-                    int rowDiff = theHexLocation.row + theRowArray[i];
+                    int adjColumn = theHexLocation.column + theColArray[i];
+                    int adjRow = theHexLocation.row + theRowArray[i];
                     HexLocation newHexLoc = null;
 
                     // Neighbours are looked up through the hex faces, so this must run after
                     // Generate3DMap has linked each face to its HexLocation. A hex with no face,
                     // or an off-map position, yields null.
-                    HexFaceInterface theHexIntf = theMultiSheetHexMap.GetHexFaceInterface(this.id, colDiff, rowDiff);
+                    HexFaceInterface theHexIntf = theMultiSheetHexMap.GetHexFaceInterface(this.id, adjColumn, adjRow);
                     if(theHexIntf != null) {
                         newHexLoc = theHexIntf.hexLoc;
                     }
