@@ -539,25 +539,24 @@ public class CameraControl : MonoBehaviour
 		bool foundMouseDown = false;
 		bool foundMouseUp = false;
 		bool foundMouseClick = false;
-		Vector3 leftMouseUpPos = new Vector3(0, 0, 0);
+		Vector3 mousePos = new Vector3(0, 0, 0);
 		// only register the mouse if it's not over a UI element that may intercept screen clicks
 		if (leftMouseDown == true || !UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject())
 		{
-			leftMouseUpPos = Input.mousePosition;
+			mousePos = Input.mousePosition;
 			if (!leftMouseDown && Input.GetMouseButtonDown(0) == true)
 			{
 				leftMouseDown = true;
-				leftMouseDownPos = leftMouseUpPos;
+				leftMouseDownPos = mousePos;
 				foundMouseDown = true;
 			}
 			else if (leftMouseDown == true && Input.GetMouseButtonUp(0) == true)
 			{
 				leftMouseDown = false;
-				Vector3 leftMouseEndPos = leftMouseUpPos;
 				foundMouseUp = true;
 				// A click needs the release at exactly the press position. Any pixel of movement
 				// makes it a drag, and pointer modes then ignore it.
-				if (leftMouseEndPos == leftMouseDownPos)
+				if (mousePos == leftMouseDownPos)
 				{
 					// a normal mouse click - not a drag
 					foundMouseClick = true;
@@ -569,13 +568,11 @@ public class CameraControl : MonoBehaviour
 		// some stuff can only happen in fly mode or when neither of the control panels will take button inputs
 		if ((flying == true) && (controlPanelOpen == false) && (helpPanelOpen == false))
 		{
-			int myAnimateMode;
 			float moveDistance, turnAngle;
 			// handle move mode animations
 			if (animateMode != animateMode_None)
 			{
-				myAnimateMode = animateMode;
-				switch (myAnimateMode)
+				switch (animateMode)
 				{
 					case animateMode_MoveForwards:
 						// Each frame moves at most animateDistancePerSec * deltaTime and clamps
@@ -714,7 +711,7 @@ public class CameraControl : MonoBehaviour
 					// are we processing a mouse button down event?
 					if ((foundMouseDown == true) && (dragging == false))
 					{
-						lastDragPos = leftMouseUpPos;
+						lastDragPos = mousePos;
 						dragging = true;
 
 						// cancel animations
@@ -722,7 +719,7 @@ public class CameraControl : MonoBehaviour
 					}
 					if (dragging == true)
 					{
-						Vector3 currDragPos = leftMouseUpPos;
+						Vector3 currDragPos = mousePos;
 						switch (flyMode)
 						{
 							case flyMode_Move:
@@ -811,12 +808,12 @@ public class CameraControl : MonoBehaviour
 									if ((zoomAmount < -0.5f) || (zoomAmount > 0.5f))
 									{
 										// use 'fake' object pointing the way we intend to offset to check we're not going to collide with a building
-										Quaternion camBaseRotation = new Quaternion();
+										Quaternion cameraRotation = new Quaternion();
 										// The trial starts from the camera's own position and
 										// facing, including its pitch, so the zoom moves along the
 										// view direction.
-										camBaseRotation.SetLookRotation(transform.forward, transform.up);
-										fakeObj.transform.SetPositionAndRotation(transform.position, camBaseRotation);
+										cameraRotation.SetLookRotation(transform.forward, transform.up);
+										fakeObj.transform.SetPositionAndRotation(transform.position, cameraRotation);
 
 										// scroll up is toward the viewer so rotate 180 degrees to achieve
 										if (zoomAmount < 0)
@@ -987,8 +984,8 @@ public class CameraControl : MonoBehaviour
 										}
 										possibleChangeObject.transform.position = new Vector3(markerPos.x, markerPos.y, markerPos.z);
 										possibleChangeObject.SetActive(true);
-										HexLocation hexLocition = hexFaceIntf.hexLoc;
-										if (hexLocition != null)
+										HexLocation hexLoc = hexFaceIntf.hexLoc;
+										if (hexLoc != null)
 										{
 											string labelName = "LabelSrc";
 											string labelPrefix = "Src: ";
@@ -997,13 +994,13 @@ public class CameraControl : MonoBehaviour
 												labelName = "LabelTgt";
 												labelPrefix = "Tgt: ";
 											}
-											string selectDesc = hexLocition.ToString();
+											string selectDesc = hexLoc.ToString();
 											selectDesc = labelPrefix + selectDesc;
 											// The description is appended after a colon only when
 											// it is non-empty.
-											if (hexLocition.description != "")
+											if (hexLoc.description != "")
 											{
-												selectDesc = selectDesc + ":" + hexLocition.description;
+												selectDesc = selectDesc + ":" + hexLoc.description;
 											}
 											SetLabelText(mainUIDoc, labelName, selectDesc);
 										}
@@ -1478,10 +1475,9 @@ public class CameraControl : MonoBehaviour
 				{
 					if (selectionObj != null)
 					{
-						HexFaceInterface currentTgtHexFaceIntf = selectionTargetHexFaceIntf;
 						// The source may not be placed on the current target hex. Doing so shows
 						// the error state.
-						if (theHexFaceIntf != currentTgtHexFaceIntf)
+						if (theHexFaceIntf != selectionTargetHexFaceIntf)
 						{
 							selectionHexFaceIntf = theHexFaceIntf.hexLoc.hexIntf;
 							Vector3 markerPos = theHexFaceIntf.HexCentrePos();
@@ -1490,16 +1486,16 @@ public class CameraControl : MonoBehaviour
 							// OnLookDown runs after the marker is active, because it requires an
 							// active marker to move the camera.
 							OnLookDown();
-							HexLocation hexLocition = theHexFaceIntf.hexLoc;
-							if (hexLocition != null)
+							HexLocation hexLoc = theHexFaceIntf.hexLoc;
+							if (hexLoc != null)
 							{
 								string labelName = "LabelSrc";
 								string labelPrefix = "Src: ";
-								string selectDesc = hexLocition.ToString();
+								string selectDesc = hexLoc.ToString();
 								selectDesc = labelPrefix + selectDesc;
-								if (hexLocition.description != "")
+								if (hexLoc.description != "")
 								{
-									selectDesc = selectDesc + ":" + hexLocition.description;
+									selectDesc = selectDesc + ":" + hexLoc.description;
 								}
 								SetLabelText(mainUIDoc, labelName, selectDesc);
 								StartCoroutine(EnableVisualElement(mainUIDoc, "ButtonLookAt", true));
@@ -1598,8 +1594,7 @@ public class CameraControl : MonoBehaviour
 				{
 					if (selectionTargetObj != null)
 					{
-						HexFaceInterface currentSrcHexFaceIntf = selectionHexFaceIntf;
-						if (theHexFaceIntf != currentSrcHexFaceIntf)
+						if (theHexFaceIntf != selectionHexFaceIntf)
 						{
 							selectionTargetHexFaceIntf = theHexFaceIntf.hexLoc.hexIntf;
 							Vector3 markerPos = theHexFaceIntf.HexCentrePos();
@@ -1619,16 +1614,16 @@ public class CameraControl : MonoBehaviour
 								// then aim camera at the ground
 								gameObject.transform.Rotate(90f, 0f, 0f);
 							}
-							HexLocation hexLocition = theHexFaceIntf.hexLoc;
-							if (hexLocition != null)
+							HexLocation hexLoc = theHexFaceIntf.hexLoc;
+							if (hexLoc != null)
 							{
 								string labelName = "LabelTgt";
 								string labelPrefix = "Tgt: ";
-								string selectDesc = hexLocition.ToString();
+								string selectDesc = hexLoc.ToString();
 								selectDesc = labelPrefix + selectDesc;
-								if (hexLocition.description != "")
+								if (hexLoc.description != "")
 								{
-									selectDesc = selectDesc + ":" + hexLocition.description;
+									selectDesc = selectDesc + ":" + hexLoc.description;
 								}
 								SetLabelText(mainUIDoc, labelName, selectDesc);
 								if ((selectionHexFaceIntf != null) && (selectionTargetHexFaceIntf != null))
@@ -2060,18 +2055,18 @@ public class CameraControl : MonoBehaviour
 			Vector3 cameraEulerAngles = gameObject.transform.eulerAngles;
 			// 5 metres = 15 degrees; 1 metre = 3 degrees
 			float dAngle = distance / 5 * 15;
-			float newZ;
+			float newX;
 			// Pitch is capped at 90, straight down, so climbing never tips the view past vertical.
 			if ((cameraEulerAngles.x <= 90) && (cameraEulerAngles.x + dAngle >= 90))
 			{
 				// would have been a lean-over
-				newZ = 90f;
+				newX = 90f;
 			}
 			else
 			{
-				newZ = cameraEulerAngles.x + dAngle;
+				newX = cameraEulerAngles.x + dAngle;
 			}
-			gameObject.transform.eulerAngles = new Vector3(newZ, cameraEulerAngles.y, cameraEulerAngles.z);
+			gameObject.transform.eulerAngles = new Vector3(newX, cameraEulerAngles.y, cameraEulerAngles.z);
 		}
 	}
 
@@ -2126,17 +2121,17 @@ public class CameraControl : MonoBehaviour
 			Vector3 cameraEulerAngles = gameObject.transform.eulerAngles;
 			// 5 metres = 15 degrees; 1 metre = 3 degrees
 			float dAngle = distance / 5 * 15;
-			float newZ;
+			float newX;
 			if (cameraEulerAngles.x - dAngle < 0)
 			{
 				// don't tilt up past level
-				newZ = 0;
+				newX = 0;
 			}
 			else
 			{
-				newZ = cameraEulerAngles.x - dAngle;
+				newX = cameraEulerAngles.x - dAngle;
 			}
-			gameObject.transform.eulerAngles = new Vector3(newZ, cameraEulerAngles.y, cameraEulerAngles.z);
+			gameObject.transform.eulerAngles = new Vector3(newX, cameraEulerAngles.y, cameraEulerAngles.z);
 		}
 	}
 
@@ -3167,7 +3162,7 @@ public class CameraControl : MonoBehaviour
 				{
 					cTownStreetLOSSegment = zTownStreetLOSSegmentList.AtIndex(tsIndex);
 					tsIndex++;
-					if (((tsIndex) == 1) && (zRRLOSSegmentList != null) && (rIndex < zRRLOSSegmentList.Count()))
+					if ((tsIndex == 1) && (zRRLOSSegmentList != null) && (rIndex < zRRLOSSegmentList.Count()))
 					{
 						cRRLOSSegment = zRRLOSSegmentList.AtIndex(rIndex);
 						rIndex++;
@@ -3238,7 +3233,7 @@ public class CameraControl : MonoBehaviour
 					if (nHexLocs > 0)
 					{
 						// make sure new instance still has all the alg specific data
-						LOSHitInfo.activeModule = 2;
+						LOSHitInfo.activeModule = LOSHitInfo.module_3DaysOfGettysburg3rdEdition;
 
 						bool usingArtySystem = false;
 						// Artillery rules apply only to chains of more than 4 hexes, even with the
@@ -3419,7 +3414,7 @@ public class CameraControl : MonoBehaviour
 					if (nHexes != 0)
 					{
 						// make sure new instance still has all the alg specific data
-						LOSHitInfo.activeModule = 2;
+						LOSHitInfo.activeModule = LOSHitInfo.module_3DaysOfGettysburg3rdEdition;
 
 						bool usingArtySystem = false;
 						// This applies the same more-than-4-hexes rule for artillery as the
@@ -3555,16 +3550,16 @@ public class CameraControl : MonoBehaviour
 
 		if ((theLOSHexLocChainList != null) && (theLOSHexLocChainList.Count > 0))
 		{
-			HexLocation newHexLoc = null;
-			newHexLoc = (HexLocation)theLOSHexLocChainList[0];
+			HexLocation firstHexLoc = null;
+			firstHexLoc = (HexLocation)theLOSHexLocChainList[0];
 			HexLocation lastHexLoc = (HexLocation)theLOSHexLocChainList[theLOSHexLocChainList.Count - 1];
-			int newLevel = newHexLoc.GetLevel();
+			int firstLevel = firstHexLoc.GetLevel();
 			int lastLevel = lastHexLoc.GetLevel();
 			bool upping = false;
 			// Compares the first and last hex levels. When the end is lower than the start, the
 			// crest depth counts from the start of the chain. Otherwise it counts back from the
 			// end.
-			if (lastLevel < newLevel)
+			if (lastLevel < firstLevel)
 			{
 				upping = true;
 			}
