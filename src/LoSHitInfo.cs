@@ -2436,8 +2436,8 @@ static public int FindFaceInLOSHitInfoList(int theFace, ArrayList theList)
                 }
             }
 
-            HexLocation currHex2 = null;
             HexLocation currHex = null;
+            HexLocation currDualHex = null;
             bool tempBool5 = false;
             int tempInt1 = 0;
 
@@ -2461,35 +2461,35 @@ static public int FindFaceInLOSHitInfoList(int theFace, ArrayList theList)
             while (!loopFlag)
             {
                 int currLevel = 0;
-                int currLevelB = 0;
+                int currDualLevel = 0;
 
-                GetHexLocFromChainAtIndex(theLOSHexLocChainList, iVal, theLOSHitInfoList, ref currHex2, ref currHex, ref tempBool5, ref tempInt1);
+                GetHexLocFromChainAtIndex(theLOSHexLocChainList, iVal, theLOSHitInfoList, ref currHex, ref currDualHex, ref tempBool5, ref tempInt1);
 
-                currLevel = currHex2.GetLevel();
+                currLevel = currHex.GetLevel();
 
-                if (tempBool3 && currHex2.description.Contains("Sloping Ground"))
+                if (tempBool3 && currHex.description.Contains("Sloping Ground"))
                 {
                     currLevel++;
                 }
 
-                if (currHex != null)
+                if (currDualHex != null)
                 {
-                    currLevelB = currHex.GetLevel();
+                    currDualLevel = currDualHex.GetLevel();
 
-                    if (tempBool3 && currHex.description.Contains("Sloping Ground"))
+                    if (tempBool3 && currDualHex.description.Contains("Sloping Ground"))
                     {
-                        currLevelB++;
+                        currDualLevel++;
                     }
                 }
 
-                if (theUseRRCuttingBaseElevationFlag && currHex2.description.Contains("Railroad Cut") && theRRLOSSegment.ContainsAlignedHexLoc(currHex2))
+                if (theUseRRCuttingBaseElevationFlag && currHex.description.Contains("Railroad Cut") && theRRLOSSegment.ContainsAlignedHexLoc(currHex))
                 {
                     currLevel -= 2;
                 }
 
-                if (theUseRRCuttingBaseElevationFlag && currHex != null && currHex.description.Contains("Railroad Cut") && theRRLOSSegment.ContainsAlignedHexLoc(currHex))
+                if (theUseRRCuttingBaseElevationFlag && currDualHex != null && currDualHex.description.Contains("Railroad Cut") && theRRLOSSegment.ContainsAlignedHexLoc(currDualHex))
                 {
-                    currLevelB -= 2;
+                    currDualLevel -= 2;
                 }
 
                 HexLocation nextHex = null;
@@ -2503,21 +2503,21 @@ static public int FindFaceInLOSHitInfoList(int theFace, ArrayList theList)
 
                 if (nextHex != null)
                 {
-                    nextRidge = currHex2.GetRidgeForDestLoc(nextHex);
+                    nextRidge = currHex.GetRidgeForDestLoc(nextHex);
                 }
 
                 int nextDualRidge = 0;
 
                 if (nextDualHex != null)
                 {
-                    nextDualRidge = currHex2.GetRidgeForDestLoc(nextDualHex);
+                    nextDualRidge = currHex.GetRidgeForDestLoc(nextDualHex);
                 }
 
                 int dualNextRidge = 0;
 
-                if ((currHex != null) && (nextHex != null))
+                if ((currDualHex != null) && (nextHex != null))
                 {
-                    dualNextRidge = currHex.GetRidgeForDestLoc(nextHex);
+                    dualNextRidge = currDualHex.GetRidgeForDestLoc(nextHex);
                 }
 
                 // At the higher end, crestLevel is set, and a ridge on the first hexside ends the
@@ -2531,7 +2531,7 @@ static public int FindFaceInLOSHitInfoList(int theFace, ArrayList theList)
                         loopFlag = true;
                     }
                 }
-                else if ((((currLevel == crestLevel) && (nextRidge == 0) && (nextDualRidge == 0)) || ((currHex != null) && (currLevelB == crestLevel) && (dualNextRidge == 0))) &&
+                else if ((((currLevel == crestLevel) && (nextRidge == 0) && (nextDualRidge == 0)) || ((currDualHex != null) && (currDualLevel == crestLevel) && (dualNextRidge == 0))) &&
                          (!tempBool5 || (tempInt1 == 0) || (tempInt1 == crestLevel)))
                 {
                     theCrestDepth++;
@@ -3063,7 +3063,7 @@ static public int FindFaceInLOSHitInfoList(int theFace, ArrayList theList)
 
             // A copy is made unbounded so the trace carries on past the higher end. The caller's
             // segment is left unchanged.
-            LineSegment altLOSLine = (LineSegment)theIntersectingLineSegment.Copy();
+            LineSegment altLOSLine = theIntersectingLineSegment.Copy();
             altLOSLine.unbounded = true;
 
             ArrayList tempHitInfoList = null;
@@ -3097,7 +3097,7 @@ static public int FindFaceInLOSHitInfoList(int theFace, ArrayList theList)
 
                 // The chain is built from the higher end outward with no target hex, so it runs to
                 // the end of the traced hits.
-                int tempNum = CalcFaceTotal(tempHitInfoList, currHex, null, alternateLOSHexLocChainList, alternateLOSHexLocChainList2, ref tempBool4);
+                CalcFaceTotal(tempHitInfoList, currHex, null, alternateLOSHexLocChainList, alternateLOSHexLocChainList2, ref tempBool4);
 
                 if ((alternateLOSHexLocChainList2 == null) || (alternateLOSHexLocChainList2.Count == 0))
                 {
